@@ -116,6 +116,9 @@ public class MyChartboost : MonoBehaviour {
 
     public void ShowRewardedAd()
     {
+        Chartboost.didCompleteRewardedVideo += OnVideoAdsComplete;
+        Chartboost.didDismissRewardedVideo += OnVideoAdsFailed;
+        Chartboost.showRewardedVideo(CBLocation.Default);
     }
 
 
@@ -130,6 +133,7 @@ public class MyChartboost : MonoBehaviour {
 
     void OnVideoAdsFailed(CBLocation loc)
     {
+        Chartboost.didCompleteRewardedVideo -= OnVideoAdsComplete;
         Chartboost.didDismissRewardedVideo -= OnVideoAdsFailed;
 
         RewardPlayer();
